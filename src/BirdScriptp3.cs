@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BirdScriptp3 : MonoBehaviour
+{
+	public Transform other;
+
+	public int phaseRadius = 300;
+
+	public float snapSpeed = 2;
+
+	public int dist;
+
+	/// <summary>
+	/// Lines this object up at the height of other so only horizontal distance matters below.
+	/// </summary>
+	public virtual void Start()
+	{
+		float num = other.position.y;
+		Vector3 position = transform.position;
+		float num2;
+		position.y = num2 = num;
+		Vector3 vector;
+		transform.position = vector = position;
+	}
+
+	public virtual void Update()
+	{
+		transform.LookAt(other.transform);
+		float num = other.position.x - transform.position.x;
+		float num2 = other.position.z - transform.position.z;
+		// Squared horizontal distance, ignoring y; for example dx 300 and dz 400 give 500.
+		float num3 = (float)num * (float)num + (float)num2 * (float)num2;
+		dist = (int)Mathf.Sqrt(num3);
+		// Moves along forward, which faces other, by the whole gap in one step, so the object
+		// snaps to phaseRadius.
+		if (dist != phaseRadius)
+		{
+			if (dist > phaseRadius)
+			{
+				rigidbody.MovePosition(rigidbody.position + (dist - phaseRadius) * transform.forward);
+			}
+			if (dist < phaseRadius)
+			{
+				rigidbody.MovePosition(rigidbody.position - (phaseRadius - dist) * transform.forward);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
