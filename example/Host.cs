@@ -28,7 +28,7 @@ public static class Host
 			return true;
 		try {
 			Do (w[0], w.Skip (1).ToList (), line.Trim ());
-		} catch (Exception e) when (e is FormatException || e is ArgumentException || e is ArgumentOutOfRangeException) {
+		} catch (Exception e) when (e is FormatException || e is ArgumentException || e is InvalidCastException) {
 			Console.WriteLine ("error: " + e.Message);
 		}
 		return w[0] != "quit" && !Engine.quit;

@@ -122,7 +122,7 @@ public static class Levels
 				continue;
 			string birds = "birds" + phase;
 			string bird = level == "SaveTheBird" || (level == "Tutorial" && phase == 2) ? "Birdp2" : "Birdp3";
-			Host.Add (birds, "Transform");
+			new GameObject (birds);
 			Host.Set ("kite player", "birdSetp" + phase, birds);
 			for (int i = 0; i < 3; i++) {
 				string one = "bird " + phase + " " + i;
