@@ -94,7 +94,7 @@ public static class Levels
 	/// <summary>
 	/// The camera at (0, 50, 0) facing +z is the kite's target; the kite starts at (0, 50, 200). Three coin groups,
 	/// one a phase, each a row of 10 at height 110 on the phase's radius; where the script has bird sets, three
-	/// birds a set orbit the camera at that radius.
+	/// birds a set orbit the camera at that radius (four in ScareTheBird's second set: its goals are 3, 7 and 10 birds).
 	/// </summary>
 	static void Flight (string level, string script)
 	{
@@ -124,7 +124,8 @@ public static class Levels
 			string bird = level == "SaveTheBird" || (level == "Tutorial" && phase == 2) ? "Birdp2" : "Birdp3";
 			new GameObject (birds);
 			Host.Set ("kite player", "birdSetp" + phase, birds);
-			for (int i = 0; i < 3; i++) {
+			int count = level == "ScareTheBird" && phase == 2 ? 4 : 3;
+			for (int i = 0; i < count; i++) {
 				string one = "bird " + phase + " " + i;
 				Host.Add (one, "SphereCollider");
 				Host.Add (one, bird);
@@ -132,7 +133,7 @@ public static class Levels
 				Host.Set (one, "other", "Main Camera");
 				Host.Set (one, "kite", "kite player");
 				Host.Set (one, "phaseRadius", "" + radius);
-				Host.Set (one, "angle", "" + (120 * i + 60));
+				Host.Set (one, "angle", "" + (360 / count * i + 60));
 				Host.Named (one).transform.parent = Host.Named (birds).transform;
 			}
 		}
