@@ -140,7 +140,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		internal GameObject attachedTo;
-		internal bool started;
+		internal bool awoken, started;
 
 		public GameObject gameObject { get { return attachedTo; } }
 		public Transform transform { get { return attachedTo.transform; } }
