@@ -12,11 +12,15 @@ using UnityEngine;
 /// </summary>
 public static class Host
 {
+	/// <summary>The loaded level's objects kept out of the scene; a level load empties it.</summary>
 	static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject> ();
 
 	public static void Start ()
 	{
-		Engine.Reset (Levels.Build);
+		Engine.Reset (name => {
+			prefabs.Clear ();
+			Levels.Build (name);
+		});
 		Engine.Load ("Scene1");
 	}
 
