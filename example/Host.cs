@@ -97,7 +97,7 @@ public static class Host
 			Set (a[0], a[1], a[2]);
 			break;
 		case "get":
-			object value = Field (Named (a[0]), a[1]).GetValue (Owner (Named (a[0]), a[1]));
+			object value = a[1] == "tag" ? Named (a[0]).tag : Field (Named (a[0]), a[1]).GetValue (Owner (Named (a[0]), a[1]));
 			Console.WriteLine (a[0] + "." + a[1] + " = " + Show (value));
 			break;
 		case "move":
