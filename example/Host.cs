@@ -139,7 +139,7 @@ public static class Host
 		if (type == null || !typeof (Component).IsAssignableFrom (type))
 			throw new ArgumentException ("unknown component " + typeName);
 		GameObject g = Engine.Named (obj) ?? (prefabs.ContainsKey (obj) ? prefabs[obj] : new GameObject (obj));
-		Component c = g.AddComponent (type);
+		Component c = type == typeof (Transform) ? g.transform : g.AddComponent (type);
 		foreach (FieldInfo f in type.GetFields (BindingFlags.Instance | BindingFlags.Public))
 			if (f.GetValue (c) == null && f.FieldType == typeof (Texture))
 				f.SetValue (c, new Texture (f.Name));

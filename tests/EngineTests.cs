@@ -35,4 +35,12 @@ public class EngineTests : GameTest
 		Run ("load Movement", "set \"kite player\" speed 0", "move \"coin 1 -100\" \"kite player\"", "frames 3");
 		Assert.Equal (1, Get<KiteMovementForCollision> ("kite player").coincollect);
 	}
+
+	[Fact]
+	public void ObjectHiddenByAnotherStartIsNotStartedUntilShown ()
+	{
+		Run ("load SaveTheBird", "frames 2");
+		Assert.Equal (0, At ("bird 2 0").y);
+		Assert.NotEqual (0, At ("bird 1 0").y);
+	}
 }
