@@ -44,17 +44,17 @@ public static class Host
 		case "quit":
 			break;
 		case "frames":
-			Frames (a.Count > 0 ? Int (a[0]) : 1, null, null, null);
+			Frames (a.Count > 0 ? Int (a[0]) : 1, null, null);
 			break;
 		case "click":
 			Engine.SetInput (null, Point (a, 0));
 			Engine.Frame ();
 			break;
 		case "press":
-			Frames (Int (a[2]), null, null, Point (a, 0));
+			Frames (Int (a[2]), null, Point (a, 0));
 			break;
 		case "key":
-			Frames (a.Count > 1 ? Int (a[1]) : 1, a[0], null, null);
+			Frames (a.Count > 1 ? Int (a[1]) : 1, a[0], null);
 			break;
 		case "tilt":
 			Input.acceleration = new Vector3 (Number (a[0]), 0, 0);
@@ -108,10 +108,10 @@ public static class Host
 		}
 	}
 
-	static void Frames (int n, string key, Vector2? click, Vector2? hold)
+	static void Frames (int n, string key, Vector2? hold)
 	{
 		for (int i = 0; i < n && !Engine.quit; i++) {
-			Engine.SetInput (key == null ? null : new[] { key }, click, hold);
+			Engine.SetInput (key == null ? null : new[] { key }, null, hold);
 			Engine.Frame ();
 		}
 	}
@@ -140,13 +140,13 @@ public static class Host
 			throw new ArgumentException ("unknown component " + typeName);
 		GameObject g = Engine.Named (obj) ?? (prefabs.ContainsKey (obj) ? prefabs[obj] : new GameObject (obj));
 		Component c = type == typeof (Transform) ? g.transform : g.AddComponent (type);
-		foreach (FieldInfo f in type.GetFields (BindingFlags.Instance | BindingFlags.Public))
-			if (f.GetValue (c) == null && f.FieldType == typeof (Texture))
-				f.SetValue (c, new Texture (f.Name));
-			else if (f.GetValue (c) == null && f.FieldType == typeof (AudioClip))
-				f.SetValue (c, new AudioClip (f.Name));
-			else if (f.GetValue (c) == null && f.FieldType == typeof (Material))
-				f.SetValue (c, new Material (Shader.Find (f.Name)));
+		foreach (FieldInfo f in type.GetFields (BindingFlags.Instance | BindingFlags.Public)) {
+			object blank = f.FieldType == typeof (Texture) ? new Texture (f.Name)
+				: f.FieldType == typeof (AudioClip) ? new AudioClip (f.Name)
+				: f.FieldType == typeof (Material) ? (object)new Material (Shader.Find (f.Name)) : null;
+			if (blank != null && f.GetValue (c) == null)
+				f.SetValue (c, blank);
+		}
 		return c;
 	}
 

@@ -22,7 +22,7 @@ namespace UnityEngine
 		/// <summary>Copies a game object, its components field by field and its children into the scene.</summary>
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
+			GameObject source = (GameObject)original;
 			GameObject copy = Copy (source, position - source.transform.position);
 			copy.transform.rotation = rotation;
 			return copy;
