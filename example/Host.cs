@@ -97,7 +97,8 @@ public static class Host
 			Set (a[0], a[1], a[2]);
 			break;
 		case "get":
-			object value = a[1] == "tag" ? Named (a[0]).tag : Field (Named (a[0]), a[1]).GetValue (Owner (Named (a[0]), a[1]));
+			Component owner = a[1] == "tag" ? null : Owner (Named (a[0]), a[1]);
+			object value = owner == null ? Named (a[0]).tag : owner.GetType ().GetField (a[1]).GetValue (owner);
 			Console.WriteLine (a[0] + "." + a[1] + " = " + Show (value));
 			break;
 		case "move":
@@ -160,13 +161,14 @@ public static class Host
 		else if (field == "active")
 			g.active = bool.Parse (text);
 		else {
-			FieldInfo f = Field (g, field);
+			Component owner = Owner (g, field);
+			FieldInfo f = owner.GetType ().GetField (field);
 			Type t = f.FieldType;
 			object value = t == typeof (Transform) ? Named (text).transform
 				: t == typeof (GameObject) ? Named (text)
 				: t == typeof (string) ? text
 				: Convert.ChangeType (text, t, CultureInfo.InvariantCulture);
-			f.SetValue (Owner (g, field), value);
+			f.SetValue (owner, value);
 		}
 	}
 
@@ -177,8 +179,6 @@ public static class Host
 				return c;
 		throw new ArgumentException ("no field " + field + " on " + g.name);
 	}
-
-	static FieldInfo Field (GameObject g, string field) { return Owner (g, field).GetType ().GetField (field); }
 
 	static string Show (object value)
 	{
