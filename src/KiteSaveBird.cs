@@ -73,8 +73,8 @@ public class KiteSaveBird : MonoBehaviour
 	{
 		AudioSource.PlayClipAtPoint(sbac, target.position);
 		sbkilled++;
-		// The count only equals 3 once, so the total is saved once per run here.
-		if (sbkilled == 3)
+		// The count only equals 3 once, and a run that the 30th coin has ended is saved already.
+		if ((sbkilled == 3 && !gameOver))
 		{
 			gameOver = true;
 			int oldCoins = PlayerPrefs.GetInt("Coins", 0);
@@ -198,7 +198,7 @@ public class KiteSaveBird : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if (notPaused)
+		if ((notPaused && !gameOver))
 		{
 			Vector3 dir;
 			if (accelControls)

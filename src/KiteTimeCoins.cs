@@ -113,6 +113,7 @@ public class KiteTimeCoins : MonoBehaviour
 			GameObject.Find ("coins3").SendMessage("destroyCoins");
 
 			gameOver = true;
+			firstCoin = false;
 			// Adds this run's coins to the stored total rather than replacing it.
 			int coins = PlayerPrefs.GetInt ("Coins", 0);
 			totalCoins = coincollect + coins;

@@ -99,6 +99,28 @@ public class FlightTests : GameTest
 	}
 
 	[Fact]
+	public void SaveTheBirdBanksThirtyCoinsOnceAndTheKiteStopsUnderTheEndScreen ()
+	{
+		FromCampaign (850, 250);
+		Run ("set \"kite player\" speed 0", "pref Coins 7");
+		KiteSaveBird kite = Kite<KiteSaveBird> ();
+		Hit ("bird 1 0");
+		Coins (1);
+		Hit ("bird 2 0");
+		Coins (2);
+		Coins (3);
+		Assert.True (kite.gameOver && Drew ("ge"));
+		Assert.Equal (37, PlayerPrefs.GetInt ("Coins"));
+		// A third-set bird at the kite's height orbits into it while the end screen is up.
+		Run ("set \"kite player\" speed 100", "move \"kite player\" 0 110 300", "move \"bird 3 0\" 0 110 0", "frames 900");
+		Assert.Equal (new Vector3 (0, 110, 300), At ("kite player"));
+		Assert.Equal (3, kite.sbkilled);
+		Assert.Equal (37, PlayerPrefs.GetInt ("Coins"));
+		Run ("click 600 650");
+		Assert.Equal ("Scene3", Level);
+	}
+
+	[Fact]
 	public void ScareTheBirdChangesPhaseAtThreeAndSevenRaisesTheMultiplierAndEndsAtTen ()
 	{
 		FromCampaign (250, 550);
@@ -138,6 +160,23 @@ public class FlightTests : GameTest
 		Assert.True (kite.gameOver && Drew ("ge"));
 		Run ("click 600 500");
 		Assert.Equal ("LoadCoin", Level);
+	}
+
+	[Fact]
+	public void CoinRushBanksThirtyCoinsOnceHoweverLongTheEndScreenStays ()
+	{
+		FromCampaign (850, 550);
+		Run ("set \"kite player\" speed 0", "pref Coins 7");
+		Coins (1);
+		Coins (2);
+		Coins (3);
+		Assert.True (Kite<KiteTimeCoins> ().gameOver && Drew ("ge"));
+		Assert.Equal (37, PlayerPrefs.GetInt ("Coins"));
+		Run ("frames 900");
+		Assert.Equal (37, PlayerPrefs.GetInt ("Coins"));
+		Assert.DoesNotContain ("sound: tup", printed.ToString ());
+		Run ("click 600 650");
+		Assert.Equal ("Scene3", Level);
 	}
 
 	[Fact]
