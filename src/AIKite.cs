@@ -32,12 +32,12 @@ public class AIKite : MonoBehaviour
 		//Horizontal
 		Vector3 pos = thisTransform.position;
 		// x and y keep separate damping state in velocity.x and velocity.y.
-		pos.x = Mathf.SmoothDamp (thisTransform.position.x, target.position.x, ref velocity.x, smoothTime) + xOffset;
+		pos.x = Mathf.SmoothDamp (thisTransform.position.x, target.position.x + xOffset, ref velocity.x, smoothTime);
 		thisTransform.position = pos;
 	
 		//Vertical
 		pos = thisTransform.position;
-		pos.y = Mathf.SmoothDamp (thisTransform.position.y, target.position.y, ref velocity.y, smoothTime) + yOffset;	
+		pos.y = Mathf.SmoothDamp (thisTransform.position.y, target.position.y + yOffset, ref velocity.y, smoothTime);	
 		thisTransform.position = pos;
 			
 	}

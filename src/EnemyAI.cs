@@ -101,8 +101,7 @@ using UnityEngine;
 			if(arraycoins.Length==0){
 				int my;
 				PlayerPrefs.SetInt("A",enemy_score);
-				// B is written by EnemyAI2Script only once it sees no coins; if that has not
-				// happened yet, the stored value may be stale.
+				// B is kept current by EnemyAI2Script, from its Start and at each of its pickups.
 				int oth = PlayerPrefs.GetInt("B");
 				print("Final score: A="+enemy_score +" B="+oth);
 				gameOver=true;

@@ -1,7 +1,7 @@
 using UnityEngine;
 /// <summary>
-/// Kite B: same steering as kite A; it only publishes its final score under "B" for kite A to
-/// compare.
+/// Kite B: same steering as kite A; it publishes its score under "B" for kite A to compare, from 0
+/// at the start and again at each pickup, so that kite A never reads a stale one.
 /// </summary>
 [System.Serializable] public class EnemyAI2Script : MonoBehaviour {
 	public float speed = 0.01f;
@@ -22,6 +22,7 @@ using UnityEngine;
 		startPos.x = kite_x;
 		transform.position = startPos;
 		gameEnd = false;
+		PlayerPrefs.SetInt("B",enemy_score);
 		rotatespeed = 200;
 		myBet = PlayerPrefs.GetInt("BetOn");
 		if(myBet == 2)
@@ -84,6 +85,7 @@ using UnityEngine;
 			AudioSource.PlayClipAtPoint(ccol,mycam.position);
 			AudioSource.PlayClipAtPoint(ccol,c1.position);
 			enemy_score++;
+			PlayerPrefs.SetInt("B",enemy_score);
 			print("B score: "+enemy_score);
 			Destroy(coin.gameObject);
 		}

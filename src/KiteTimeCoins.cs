@@ -248,10 +248,14 @@ public class KiteTimeCoins : MonoBehaviour
 				transform.position = ttemp;
 			}	
 			// Applied after the band clamp, so dropping below 10 ends the run and pins the kite at
-			// 10.
+			// 10. It banks the run's coins as the 30th coin does, with the idle timer stopped.
 			if (transform.position.y < 10)
 			{
 				gameOver = true;
+				firstCoin = false;
+				int coins = PlayerPrefs.GetInt ("Coins", 0);
+				totalCoins = coincollect + coins;
+				PlayerPrefs.SetInt ("Coins", totalCoins);
 				temp = 10;
 				Vector3 ttemp = transform.position;
 				ttemp.y = temp;

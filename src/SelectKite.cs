@@ -113,8 +113,9 @@ public class SelectKite : MonoBehaviour {
 		
 		GUI.DrawTexture(new Rect(550, 0, 50,50 ), coinT);
 		GUI.Label(new Rect(600, 0, 100, 100),": " + coins, myStyle);
-		// This shows the page number followed by "X". It does not read the stored "Speed" value.
-		GUI.Label(new Rect(200, 650, 100, 100),"Speed:" + menuint + "X in Kite Race", myStyle);
+		// This shows the speed that the page's kites grant, 5 + page. It does not read the stored
+		// "Speed" value.
+		GUI.Label(new Rect(200, 650, 100, 100),"Speed:" + (menuint + 5) + "X in Kite Race", myStyle);
 		 // Static caption beside the premium kite, which always grants speed 10.
 		 GUI.Label(new Rect(750,200,100,100),"Speed:**10X** in \nKite Race" ,myStyle);
 		

@@ -14,7 +14,9 @@ public class StringRender : MonoBehaviour
 	
 	public void Start () 
 	{
-	
+		// The line's material is made once; a new one each frame would pile up.
+		linerender = (LineRenderer)gameObject.GetComponent(typeof(LineRenderer));
+		linerender.material = new Material (Shader.Find ("Particles/Additive"));
 	}
 	
 	public void Update()
@@ -24,7 +26,6 @@ public class StringRender : MonoBehaviour
 		linerender.SetPosition (0, origin.position);		
 		linerender.SetPosition (1, destination.position);	
 	
-		linerender.material = new Material (Shader.Find ("Particles/Additive"));
 		linerender.SetColors (c1,c2);
 	}
 }

@@ -23,21 +23,21 @@ public class cStore : MonoBehaviour {
 	
 	GUI.Label(new Rect(200,550,850,120),"To refresh coin number count go back \nto the previous menu and check",ms1);
 
-	// Each press stores 100 plus the count read at Start; the count shown here only changes once
-	// the screen is loaded again.
+	// Each press adds 100 to the stored count; the count shown here only changes once the screen
+	// is loaded again.
 	if(GUI.Button(new Rect(300,100,600,60),"Click here to get 100 coins",ms)){
 			Application.OpenURL("http://goo.gl/example1");
-			totalCoins = 100+coins;
+			totalCoins = 100+PlayerPrefs.GetInt("Coins");
 			PlayerPrefs.SetInt ("Coins", totalCoins);
 		}
 	if(GUI.Button(new Rect(300,200,720,60),"Click here to get more 100 coins",ms)){
 			Application.OpenURL("http://goo.gl/example2");
-			totalCoins = 100+coins;
+			totalCoins = 100+PlayerPrefs.GetInt("Coins");
 			PlayerPrefs.SetInt ("Coins", totalCoins);
 		}
 	if(GUI.Button(new Rect(300,300,860,60),"Click here to get even more 100 coins!",ms)){
 			Application.OpenURL("http://goo.gl/example3");
-			totalCoins = 100+coins;
+			totalCoins = 100+PlayerPrefs.GetInt("Coins");
 			PlayerPrefs.SetInt ("Coins", totalCoins);
 		}
 	if(GUI.Button(new Rect(15,650,100,100),back, myStyle)||Input.GetKeyDown(KeyCode.Escape))

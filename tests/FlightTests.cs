@@ -163,17 +163,24 @@ public class FlightTests : GameTest
 	}
 
 	[Fact]
-	public void CoinRushBanksThirtyCoinsOnceHoweverLongTheEndScreenStays ()
+	public void CoinRushBanksARunOnceWhetherItEndsInADiveOrAtThirtyCoins ()
 	{
 		FromCampaign (850, 550);
 		Run ("set \"kite player\" speed 0", "pref Coins 7");
 		Coins (1);
+		Run ("move \"coin 2 0\" \"kite player\"", "frames 2", "move \"kite player\" 0 0 200", "frames 1");
+		Assert.True (Kite<KiteTimeCoins> ().gameOver && Drew ("ge"));
+		Assert.Equal (18, PlayerPrefs.GetInt ("Coins"));
+		Run ("frames 600");
+		Assert.Equal (18, PlayerPrefs.GetInt ("Coins"));
+		Run ("click 600 500", "frames 11", "set \"kite player\" speed 0");
+		Coins (1);
 		Coins (2);
 		Coins (3);
 		Assert.True (Kite<KiteTimeCoins> ().gameOver && Drew ("ge"));
-		Assert.Equal (37, PlayerPrefs.GetInt ("Coins"));
+		Assert.Equal (48, PlayerPrefs.GetInt ("Coins"));
 		Run ("frames 900");
-		Assert.Equal (37, PlayerPrefs.GetInt ("Coins"));
+		Assert.Equal (48, PlayerPrefs.GetInt ("Coins"));
 		Assert.DoesNotContain ("sound: tup", printed.ToString ());
 		Run ("click 600 650");
 		Assert.Equal ("Scene3", Level);

@@ -214,7 +214,7 @@ public class MenuTests : GameTest
 	public void CoinStoreButtonsOpenTheirPagesAndSaveCoinsPlus100 ()
 	{
 		Run ("pref Coins 5", "load CoinStore", "click 500 130", "click 500 230", "click 500 330");
-		Assert.Equal (105, Pref ("Coins"));
+		Assert.Equal (305, Pref ("Coins"));
 		Assert.Equal (3, Count ("open: http://goo.gl/example"));
 		Assert.Equal ("modeSelection", After ("click 50 700"));
 	}
@@ -229,10 +229,10 @@ public class MenuTests : GameTest
 		Assert.True (Drew ("kiteSold8"));
 		Clicks (4, "1200 500");
 		Run ("frames 1");
-		Assert.True (Drew ("Speed:4X in Kite Race"));
+		Assert.True (Drew ("Speed:9X in Kite Race"));
 		Clicks (5, "100 500");
 		Run ("frames 1");
-		Assert.True (Drew ("Speed:1X in Kite Race"));
+		Assert.True (Drew ("Speed:6X in Kite Race"));
 		Assert.Equal ("modeSelection", After ("click 50 700"));
 	}
 

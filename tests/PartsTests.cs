@@ -99,14 +99,15 @@ public class PartsTests : GameTest
 	{
 		Run ("new", "add t Transform", "move t 10 10 10", "add yaw KiteFollow", "set yaw target t",
 			"add box PlayerKiteFollow", "set box target t", "move box 0 0 -5", "add copy PlayerKiteFollow1", "set copy target t",
-			"move copy 0 0 -5", "add ai AIKite", "set ai target t", "set ai xOffset 0", "set ai yOffset 0", "move ai 0 0 7",
+			"move copy 0 0 -5", "add ai AIKite", "set ai target t", "move ai 0 0 7",
 			"add look Camera", "add look camRotate", "set look target t", "frames 1");
 		Near (0, 45, 0, Turn ("yaw"));
 		Assert.Equal (new Vector3 (0, 0, -5), At ("box"));
 		Assert.Equal (new Vector3 (10, 10, -5), At ("copy"));
 		Run ("move t 3 -4 0", "frames 120");
 		Assert.Equal (new Vector3 (3, -4, -5), At ("box"));
-		Near (3, -4, 7, At ("ai"));
+		// AIKite trails the target by its offsets, 1 on x and on y.
+		Near (4, -3, 7, At ("ai"));
 		Near (0.6f, -0.8f, 0, Host.Named ("look").transform.forward);
 	}
 
@@ -269,6 +270,9 @@ public class PartsTests : GameTest
 		Near (0, 30, 0, Turn ("sky"));
 		Assert.Equal ("flyNow", Get<Animation> ("bird").playing);
 		Assert.Equal ("sound: ambience at volume 1" + Environment.NewLine, printed.ToString ());
+		Material made = line.material;
+		Run ("frames 1");
+		Assert.Same (made, line.material);
 	}
 
 	[Fact]

@@ -156,6 +156,22 @@ public class RaceTests : GameTest
 		Assert.Equal (50, Pref ("Coins"));
 		Assert.Equal (1, Pref ("BetsWon"));
 		Assert.True (Drew (" You lost:  10 coins"));
+		// Kite A made before kite B, with B's score of the last race still stored: A's one coin beats none and loses to two.
+		foreach (int b in new[] { 0, 2 }) {
+			Run ("new");
+			foreach (string kite in new[] { "KiteA", "KiteB" }) {
+				foreach (string part in new[] { kite == "KiteA" ? "EnemyAI" : "EnemyAI2Script", "Rigidbody", "SphereCollider" })
+					Run ("add " + kite + " " + part);
+				Run ("set " + kite + " mycam \"Main Camera\"", "set " + kite + " c1 \"Main Camera\"");
+			}
+			for (int i = 0; i <= b; i++)
+				Run ("add coin" + i + " SphereCollider", "set coin" + i + " tag Coin", "set coin" + i + " isTrigger true");
+			Run ("frames 1");
+			for (int i = 0; i <= b; i++)
+				Run ("move coin" + i + (i < b ? " KiteB" : " KiteA"));
+			Run ("frames 2");
+		}
+		Assert.Equal (new[] { 3, 1, 50 }, new[] { Pref ("Awins"), Pref ("Bwins"), Pref ("Coins") });
 	}
 
 	[Fact]
