@@ -17,22 +17,19 @@ public class BirdScriptp3 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		float num = other.position.y;
 		Vector3 position = transform.position;
-		float num2;
-		position.y = num2 = num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.y = other.position.y;
+		transform.position = position;
 	}
 
 	public virtual void Update()
 	{
 		transform.LookAt(other.transform);
-		float num = other.position.x - transform.position.x;
-		float num2 = other.position.z - transform.position.z;
+		float distx = other.position.x - transform.position.x;
+		float distz = other.position.z - transform.position.z;
 		// Squared horizontal distance, ignoring y; for example dx 300 and dz 400 give 500.
-		float num3 = (float)num * (float)num + (float)num2 * (float)num2;
-		dist = (int)Mathf.Sqrt(num3);
+		float distsquared = distx * distx + distz * distz;
+		dist = (int)Mathf.Sqrt(distsquared);
 		// Moves along forward, which faces other, by the whole gap in one step, so the object
 		// snaps to phaseRadius.
 		if (dist != phaseRadius)

@@ -15,22 +15,19 @@ public class CylinderP3 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		float num = other.position.y;
 		Vector3 position = transform.position;
-		float num2;
-		position.y = num2 = num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.y = other.position.y;
+		transform.position = position;
 	}
 
 	public virtual void Update()
 	{
 		transform.LookAt(other.transform);
-		float num = other.position.x - transform.position.x;
-		float num2 = other.position.z - transform.position.z;
+		float distx = other.position.x - transform.position.x;
+		float distz = other.position.z - transform.position.z;
 		// Truncated to int, so gaps under 1 unit count as on the radius and cause no move.
-		float num3 = (float)num * (float)num + (float)num2 * (float)num2;
-		dist = (int)Mathf.Sqrt(num3);
+		float distsquared = distx * distx + distz * distz;
+		dist = (int)Mathf.Sqrt(distsquared);
 		if (dist != phaseRadius)
 		{
 			if (dist > phaseRadius)

@@ -47,12 +47,9 @@ public class KiteMovement : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float num = target.position.y;
 		Vector3 position = transform.position;
-		float num2;
-		position.y = num2 = num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.y = target.position.y;
+		transform.position = position;
 	}
 
 	public virtual void OnGUI()
@@ -97,59 +94,50 @@ public class KiteMovement : MonoBehaviour
 			distsquared = distx * distx + distz * distz;
 			// Horizontal distance to the target, which the kite holds at about phRad in 1.5-unit
 			// steps per frame.
-			float num = Mathf.Sqrt(distsquared);
-			if (num - phRad != 0f)
+			float dist = Mathf.Sqrt(distsquared);
+			if (dist - phRad != 0f)
 			{
-				if (num - phRad > 0f)
+				if (dist - phRad > 0f)
 				{
 					// The kite's forward faces away from the target here, so a step backward
 					// closes the gap.
 					rigidbody.MovePosition(rigidbody.position - 1.5f * transform.forward);
 				}
-				if (num - phRad < 0f)
+				if (dist - phRad < 0f)
 				{
 					rigidbody.MovePosition(rigidbody.position + 1.5f * transform.forward);
 				}
 			}
 			// Keeps the kite within 95 units above or below the target's height.
-			int num2 = (int)(target.position.y + 100f);
-			int num3 = (int)(target.position.y - 100f);
-			if (transform.position.y > (float)(num2 - 5))
+			int top = (int)(target.position.y + 100f);
+			int bottom = (int)(target.position.y - 100f);
+			if (transform.position.y > top - 5)
 			{
-				int num4 = num2 - 5;
 				Vector3 position = transform.position;
-				float num5;
-				position.y = num5 = num4;
-				Vector3 vector;
-				transform.position = vector = position;
+				position.y = top - 5;
+				transform.position = position;
 			}
-			if (transform.position.y < (float)(num3 + 5))
+			if (transform.position.y < bottom + 5)
 			{
-				int num6 = num3 + 5;
-				Vector3 position2 = transform.position;
-				float num7;
-				position2.y = num7 = num6;
-				Vector3 vector2;
-				transform.position = vector2 = position2;
+				Vector3 position = transform.position;
+				position.y = bottom + 5;
+				transform.position = position;
 			}
 			// Below a height of 10 the kite is pushed up 4 units each frame.
 			if (transform.position.y < 10f)
 			{
-				float num8 = transform.position.y + 4;
-				Vector3 position3 = transform.position;
-				float num9;
-				position3.y = num9 = num8;
-				Vector3 vector3;
-				transform.position = vector3 = position3;
+				Vector3 position = transform.position;
+				position.y = transform.position.y + 4;
+				transform.position = position;
 			}
 			// Sine of the yaw gap in degrees; the truncation to int leaves gaps under 1 degree
 			// uncorrected.
 			angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, transform.forward).y) * 57.29578f);
-			if ((float)angleY < 0f)
+			if (angleY < 0)
 			{
 				transform.Rotate(Vector3.up * rotSpeed * Time.deltaTime, Space.World);
 			}
-			if ((float)angleY > 0f)
+			if (angleY > 0)
 			{
 				transform.Rotate(-Vector3.up * rotSpeed * Time.deltaTime, Space.World);
 			}

@@ -101,7 +101,7 @@ public class KiteMovementOld : MonoBehaviour
 		if (notPaused)
 		{
 			// Full 3D distance, while check_depth_limits uses horizontal distance only.
-			float num = Vector3.Distance(other.position, transform.position);
+			float distance = Vector3.Distance(other.position, transform.position);
 			if (GUI.RepeatButton(new Rect(0f, 0f, 200f, 800f), LeftButtonTexture, myStyle))
 			{
 				transform.Rotate(Vector3.forward * sensitivity);
@@ -110,17 +110,17 @@ public class KiteMovementOld : MonoBehaviour
 			if (wind_flowing && GUI.RepeatButton(new Rect(500f, 600f, 100f, 100f), "Swipe Up"))
 			{
                 // PULLS THE STRING TOWARDS THE KITE
-				if (!(num <= np + 1) && !(num >= ldist))
+				if (!(distance <= np + 1) && !(distance >= ldist))
 				{
-					forspeed = pull_sensitivity * (num - np);
+					forspeed = pull_sensitivity * (distance - np);
 				}
                 // PUSHES THE STRING AWAY FROM THE KITE
-				if (!(num >= fp - 1) && !(num <= mdist))
+				if (!(distance >= fp - 1) && !(distance <= mdist))
 				{
-					forspeed = -pull_sensitivity * (num - fp);
+					forspeed = -pull_sensitivity * (distance - fp);
 				}
                 // CONSTANT % PULL OF STRING
-                if (!(num < ldist) && !(num > mdist))
+                if (!(distance < ldist) && !(distance > mdist))
 				{
 					forspeed = pull_sensitivity * (ldist - np);
 				}
@@ -131,17 +131,17 @@ public class KiteMovementOld : MonoBehaviour
 			if (GUI.RepeatButton(new Rect(700f, 600f, 100f, 100f), "Swipe Down"))
 			{
                 // PULLS THE STRING TOWARDS THE KITE
-                if (!(num <= np + 1) && !(num >= ldist))
+                if (!(distance <= np + 1) && !(distance >= ldist))
 				{
-					forspeed = pull_sensitivity * (num - np);
+					forspeed = pull_sensitivity * (distance - np);
 				}
                 // PUSHES THE STRING AWAY FROM THE KITE
-				if (!(num >= fp - 1) && !(num <= mdist))
+				if (!(distance >= fp - 1) && !(distance <= mdist))
 				{
-					forspeed = -pull_sensitivity * (num - fp);
+					forspeed = -pull_sensitivity * (distance - fp);
 				}
                 // CONSTANT % PULL OF STRING
-                if (!(num < ldist) && !(num > mdist))
+                if (!(distance < ldist) && !(distance > mdist))
 				{
 					forspeed = pull_sensitivity * (ldist - np);
 				}
@@ -264,12 +264,9 @@ public class KiteMovementOld : MonoBehaviour
 			// turn.
 			if (Input.GetKey(KeyCode.X))
 			{
-				int num = upper_limit + 10;
 				Vector3 position = transform.position;
-				float num2;
-				position.y = num2 = num;
-				Vector3 vector;
-				transform.position = vector = position;
+				position.y = upper_limit + 10;
+				transform.position = position;
 			}
 			if (Input.GetKey(KeyCode.D))
 			{
@@ -282,7 +279,7 @@ public class KiteMovementOld : MonoBehaviour
 	public virtual void check_vertical_limits()
 	{
 		// At or above upper_limit, control is taken away and the kite banks for up to 75 frames.
-		if (!(transform.position.y < (float)upper_limit))
+		if (!(transform.position.y < upper_limit))
 		{
 			turn_counter++;
 			user_control = false;
@@ -295,7 +292,7 @@ public class KiteMovementOld : MonoBehaviour
 			rigidbody.MovePosition(rigidbody.position + transform.up * speed * Time.deltaTime);
 			isClicked = false;
 		}
-		else if (!(transform.position.y > (float)rebound_limit))
+		else if (!(transform.position.y > rebound_limit))
 		{
 			user_control = false;
 			transform.rotation = Quaternion.identity;
@@ -316,11 +313,11 @@ public class KiteMovementOld : MonoBehaviour
 		// 57.29578 converts radians to degrees; the sign of the angle picks the yaw direction
 		// toward the target's facing.
 		angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, transform.forward).y) * 57.29578f);
-		if ((float)angleY < 0f)
+		if (angleY < 0)
 		{
 			transform.Rotate(Vector3.up * rotSpeed * Time.deltaTime, Space.World);
 		}
-		if ((float)angleY > 0f)
+		if (angleY > 0)
 		{
 			transform.Rotate(-Vector3.up * rotSpeed * Time.deltaTime, Space.World);
 		}
@@ -333,13 +330,13 @@ public class KiteMovementOld : MonoBehaviour
 		// down.
 		angleZ = (int)(Mathf.Asin(Vector3.Cross(transform.up, target1.up).z) * 57.29578f);
 		cosineAngleZ = (int)(Mathf.Acos(Vector3.Dot(transform.up, target1.up)) * 57.29578f);
-		if ((float)angleZ != 0f)
+		if (angleZ != 0)
 		{
-			if ((float)angleZ > 0f)
+			if (angleZ > 0)
 			{
 				transform.Rotate(-Vector3.forward * rotate_up_speed * Time.deltaTime);
 			}
-			if ((float)angleZ < 0f)
+			if (angleZ < 0)
 			{
 				transform.Rotate(-Vector3.forward * (-rotate_up_speed) * Time.deltaTime);
 			}
@@ -354,12 +351,9 @@ public class KiteMovementOld : MonoBehaviour
     // GRAVITY
 	public virtual void gravity()
 	{
-		float num = transform.position.y - 1f;
 		Vector3 position = transform.position;
-		float num2;
-		position.y = num2 = num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.y = transform.position.y - 1f;
+		transform.position = position;
 	}
 
     // CONSTANT WIND

@@ -111,12 +111,11 @@ public class KiteScareBird : MonoBehaviour
 		// on-screen buttons and the A/D keys use sensitivity.
 		sens = PlayerPrefs.GetInt("Sensitivity", 50);
 		objective = scareObjective1;
-		Transform transform = this.transform;
 		Vector3 position = transform.position;
 		// Starts the kite at the target's height, which the vertical limits in Update are measured
 		// from.
-		float y2 = position.y = target.position.y;
-		Vector3 vector2 = this.transform.position = position;
+		position.y = target.position.y;
+		transform.position = position;
 		buttonControls = true;
 		// Only the first coin and bird sets are active at start. Later sets are switched on as
 		// objectives are reached.
@@ -166,8 +165,8 @@ public class KiteScareBird : MonoBehaviour
 		{
 			StartCoroutine(WaitForSomeTime());
 			gameOver = true;
-			int @int = PlayerPrefs.GetInt("Coins", 0);
-			totalCoins = coincollect + @int;
+			int oldCoins = PlayerPrefs.GetInt("Coins", 0);
+			totalCoins = coincollect + oldCoins;
 			PlayerPrefs.SetInt("Coins", totalCoins);
 		}
 		MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Birds killed in scare the bird: ", scbkilled));
@@ -254,82 +253,76 @@ public class KiteScareBird : MonoBehaviour
 	{
 		if (notPaused && !gameOver)
 		{
-			Vector3 up;
+			Vector3 dir;
 			if (accelControls)
 			{
-				up = Vector3.zero;
+				dir = Vector3.zero;
 				// Tilt sideways rolls the kite around its z axis, with the tilt direction
 				// inverted. The vector is capped at unit length before it is scaled by sens.
-				float z = up.z = 0f - Input.acceleration.x;
-				if (!(up.sqrMagnitude <= 1f))
+				dir.z = 0f - Input.acceleration.x;
+				if (!(dir.sqrMagnitude <= 1f))
 				{
-					up.Normalize();
+					dir.Normalize();
 				}
-				this.transform.Rotate(up * sens);
+				this.transform.Rotate(dir * sens);
 			}
 			distx = target.position.x - this.transform.position.x;
 			distz = target.position.z - this.transform.position.z;
 			distsquared = distx * distx + distz * distz;
-			float num = Mathf.Sqrt(distsquared);
+			float dist = Mathf.Sqrt(distsquared);
 			// Keeps the kite on a circle of radius phRad around the target in the XZ plane. Each
 			// frame it moves 1.5 units along its forward axis, backward when farther than phRad
 			// and forward when nearer. At exactly phRad it does not move.
-			if (num != (float)phRad)
+			if (dist != phRad)
 			{
-				if (!(num <= (float)phRad))
+				if (!(dist <= phRad))
 				{
 					base.rigidbody.MovePosition(base.rigidbody.position - 1.5f * this.transform.forward);
 				}
-				if (!(num >= (float)phRad))
+				if (!(dist >= phRad))
 				{
 					base.rigidbody.MovePosition(base.rigidbody.position + 1.5f * this.transform.forward);
 				}
 			}
 			// The height is kept within 100 units of the target's height. A kite that goes past a
 			// bound is put back 0.99 units inside it.
-			int num2 = (int)(target.position.y + 100f);
-			int num3 = (int)(target.position.y - 100f);
-			if (!(this.transform.position.y <= (float)num2))
+			int top = (int)(target.position.y + 100f);
+			int bottom = (int)(target.position.y - 100f);
+			if (!(this.transform.position.y <= top))
 			{
-				float y = (float)num2 - 0.99f;
-				Transform transform = this.transform;
-				up = transform.position;
-				float z2 = up.y = y;
-				Vector3 vector2 = this.transform.position = up;
+				Vector3 position = this.transform.position;
+				position.y = top - 0.99f;
+				this.transform.position = position;
 			}
-			if (!(this.transform.position.y >= (float)num3))
+			if (!(this.transform.position.y >= bottom))
 			{
-				float y2 = (float)num3 + 0.99f;
-				Transform transform2 = this.transform;
-				up = transform2.position;
-				float z3 = up.y = y2;
-				Vector3 vector4 = this.transform.position = up;
+				Vector3 position = this.transform.position;
+				position.y = bottom + 0.99f;
+				this.transform.position = position;
 			}
 			// Dropping below y = 10 ends the game. The kite is also lifted to 10.1 so it rests
 			// just above the limit.
 			if (!(this.transform.position.y >= 10f))
 			{
 				gameOver = true;
-				float y3 = 10.1f;
-				Transform transform3 = this.transform;
-				up = transform3.position;
-				float z4 = up.y = y3;
-				Vector3 vector6 = this.transform.position = up;
+				Vector3 position = this.transform.position;
+				position.y = 10.1f;
+				this.transform.position = position;
 			}
 			// The sign of angleY shows which side of the target's facing the kite points. The kite
 			// yaws back at rotSpeed degrees per second until the sign is zero.
-			angleY = (int)((float)Mathf.Asin(Vector3.Cross(target.forward, this.transform.forward).y) * 57.29578f);
+			angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, this.transform.forward).y) * 57.29578f);
 			if (angleY < 0)
 			{
-				this.transform.Rotate(Vector3.up * (float)rotSpeed * Time.deltaTime, Space.World);
+				this.transform.Rotate(Vector3.up * rotSpeed * Time.deltaTime, Space.World);
 			}
 			if (angleY > 0)
 			{
-				this.transform.Rotate(-Vector3.up * (float)rotSpeed * Time.deltaTime, Space.World);
+				this.transform.Rotate(-Vector3.up * rotSpeed * Time.deltaTime, Space.World);
 			}
 			// Constant lift along the kite's local up axis, applied per frame rather than per
 			// second. With the defaults this is 1.5 * 100 * 0.03 = 4.5 units per frame.
-			base.rigidbody.MovePosition(base.rigidbody.position + 1.5f * this.transform.up * (float)speed * 0.03f);
+			base.rigidbody.MovePosition(base.rigidbody.position + 1.5f * this.transform.up * speed * 0.03f);
 			if (Input.GetKey(KeyCode.A))
 			{
 				this.transform.Rotate(Vector3.forward * sensitivity);
