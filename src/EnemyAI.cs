@@ -99,7 +99,7 @@ using UnityEngine;
 			if(arraycoins.Length==1)
 				speed+=Random.Range(0,1);
 			if(arraycoins.Length==0){
-				int my;
+				int winner;
 				PlayerPrefs.SetInt("A",enemy_score);
 				// B is kept current by EnemyAI2Script, from its Start and at each of its pickups.
 				int oth = PlayerPrefs.GetInt("B");
@@ -109,8 +109,8 @@ using UnityEngine;
 				// unchanged and the result text stays empty.
 				if(enemy_score>oth){
 					print("A won");
-					my=1;	
-					if(my==myBet)
+					winner=1;	
+					if(winner==myBet)
 					{
 						AudioSource.PlayClipAtPoint(iwin,mycam.position);
 						AudioSource.PlayClipAtPoint(iwin,c1.position);
@@ -129,16 +129,14 @@ using UnityEngine;
 						mycoins-=betAmount;
 						PlayerPrefs.SetInt("Coins",mycoins);
 					}
-					int a1 = PlayerPrefs.GetInt("Awins",0);
-					int a2 = 1;
-					int a3 = a1+a2;
-					PlayerPrefs.SetInt("Awins",a3);
+					int aWins = PlayerPrefs.GetInt("Awins",0);
+					PlayerPrefs.SetInt("Awins",aWins+1);
 				}
 				else if(enemy_score<oth){
 					print("B won");
-					my=2;
+					winner=2;
 					print("MyBet: "+myBet);
-					if(my==myBet)
+					if(winner==myBet)
 					{
 						AudioSource.PlayClipAtPoint(iwin,mycam.position);
 						AudioSource.PlayClipAtPoint(iwin,c1.position);
@@ -156,10 +154,8 @@ using UnityEngine;
 						mycoins-=betAmount;
 						PlayerPrefs.SetInt("Coins",mycoins);
 					}
-					int a1 = PlayerPrefs.GetInt("Bwins",0);
-					int a2 = 1;
-					int a3 = a1+a2;
-					PlayerPrefs.SetInt("Bwins",a3);
+					int bWins = PlayerPrefs.GetInt("Bwins",0);
+					PlayerPrefs.SetInt("Bwins",bWins+1);
 				}
 			}
 		}

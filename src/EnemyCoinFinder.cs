@@ -41,15 +41,14 @@ public class EnemyCoinFinder : MonoBehaviour {
 			// square root.
 			float Mindistance = Mathf.Infinity ;
 			Transform tMin = null ;
-			int  prog1 = 0 ;
-			GameObject[] prog2 = arraycoins ;
-			for (;prog1 < prog2.Length; ++prog1){
-				var coins = prog2[prog1];
-				Vector3 diff = coins.transform.position - this.transform.position ;
+			int  i = 0 ;
+			for (;i < arraycoins.Length; ++i){
+				var coin = arraycoins[i];
+				Vector3 diff = coin.transform.position - this.transform.position ;
 				float currentDistance = diff.sqrMagnitude ;
 				print ( currentDistance ) ;
 				if ( currentDistance < Mindistance ) {
-					tMin = coins.transform ;
+					tMin = coin.transform ;
 					Mindistance = currentDistance ;
 				}
 			}
@@ -74,8 +73,7 @@ public class EnemyCoinFinder : MonoBehaviour {
 			// Once no coins remain, this sends the score to the player object every frame while
 			// unpaused, and fails if "KitePlayer" is missing.
 			if ( ( arraycoins.Length ) == 0 ) {
-				GameObject player = null ;
-				player = GameObject.Find ( "KitePlayer" ) ;
+				GameObject player = GameObject.Find ( "KitePlayer" ) ;
 				player.SendMessage ( "DisplayEnemyScore" , enemy_score ) ;
 			}
 		}

@@ -26,16 +26,14 @@ public class KiteFollow : MonoBehaviour {
 		
 			//make rotation x & z constant 
 			
-			int Rot= 0;
 			Quaternion rot = transform.rotation;
 			// These are quaternion components, not Euler angles, so zeroing them is not the same
 			// as setting pitch and roll to 0.
-			rot.x = Rot;
+			rot.x = 0;
 			transform.rotation = rot;
 		
-			int Rot2= 0;
 			rot = transform.rotation;
-			rot.z = Rot2;
+			rot.z = 0;
 			transform.rotation = rot;
 		
 			counter=0;

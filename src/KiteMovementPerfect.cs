@@ -27,9 +27,9 @@ public class KiteMovementPerfect : MonoBehaviour
 		
 	}
 
-	public virtual void OnCollisionEnter (Collision Bam)
+	public virtual void OnCollisionEnter (Collision collision)
 	{
-		if (Bam.gameObject.name == "Tile") {
+		if (collision.gameObject.name == "Tile") {
 			print ("Collision");
 		}
 	}
@@ -108,7 +108,7 @@ public class KiteMovementPerfect : MonoBehaviour
 		
 		
 		// Forward motion follows the local up axis, so rolling with A or D bends the path.
-		GetComponent<Rigidbody>().MovePosition(GetComponent<Rigidbody>().position + (float)1.5 * transform.up * speed * Time.deltaTime);  // Move forward
+		GetComponent<Rigidbody>().MovePosition(GetComponent<Rigidbody>().position + 1.5f * transform.up * speed * Time.deltaTime);  // Move forward
 		
 		if (Input.GetKey (KeyCode.A)) {
 			transform.Rotate (Vector3.forward/2 * sensitivity);  // Rotate left around z axis

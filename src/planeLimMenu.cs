@@ -13,8 +13,8 @@ public class planeLimMenu : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		int topplane = (int)(Camera.main.transform.position.x - extent);
-			int bottomplane = (int)(Camera.main.transform.position.x + extent);
+		int leftlimit = (int)(Camera.main.transform.position.x - extent);
+			int rightlimit = (int)(Camera.main.transform.position.x + extent);
 			
 			// 0.0174532925 converts degrees to radians; with a 60 degree field of view this gives
 			// 20 * tan(30°), about 11.
@@ -31,13 +31,13 @@ public class planeLimMenu : MonoBehaviour
 				transform.position=new Vector3(transform.position.x,99,transform.position.z);
 			
 			// x is clamped to the camera's x plus or minus extent.
-			if(transform.position.x < topplane)
+			if(transform.position.x < leftlimit)
 			{
-				transform.position=new Vector3(topplane,transform.position.y,transform.position.z);
+				transform.position=new Vector3(leftlimit,transform.position.y,transform.position.z);
 			}		
-			if(transform.position.x > bottomplane)
+			if(transform.position.x > rightlimit)
 			{
-				transform.position=new Vector3(bottomplane,transform.position.y,transform.position.z);
+				transform.position=new Vector3(rightlimit,transform.position.y,transform.position.z);
 			}									
 	}
 }

@@ -146,8 +146,7 @@ public class selectToBet : MonoBehaviour
         // WHEN KITE A IS PRESSED
 		if (GUI.Button(new Rect(100f, 200f, 200f, 200f), kiteA, myStyle2) && coins > 10)
 		{
-			int num = totalBets + 1;
-			PlayerPrefs.SetInt("TotalBets", num);
+			PlayerPrefs.SetInt("TotalBets", totalBets + 1);
 			PlayerPrefs.SetInt("BetOn", kABet);
 			PlayerPrefs.SetInt("MyBet", Bet);
 			Application.LoadLevel("EnemyAIscene");
@@ -155,8 +154,7 @@ public class selectToBet : MonoBehaviour
         // WHEN KITE B IS PRESSED
 		if (GUI.Button(new Rect(1000f, 200f, 200f, 200f), kiteB, myStyle2) && coins > 10)
 		{
-			int num2 = totalBets + 1;
-			PlayerPrefs.SetInt("TotalBets", num2);
+			PlayerPrefs.SetInt("TotalBets", totalBets + 1);
 			PlayerPrefs.SetInt("BetOn", kBBet);
 			PlayerPrefs.SetInt("MyBet", Bet);
 			Application.LoadLevel("EnemyAIscene");
