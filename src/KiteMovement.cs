@@ -132,7 +132,7 @@ public class KiteMovement : MonoBehaviour
 			}
 			// Sine of the yaw gap in degrees; the truncation to int leaves gaps under 1 degree
 			// uncorrected.
-			angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, transform.forward).y) * 57.29578f);
+			angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, transform.forward).y) * Mathf.Rad2Deg);
 			if (angleY < 0)
 			{
 				transform.Rotate(Vector3.up * rotSpeed * Time.deltaTime, Space.World);

@@ -310,9 +310,8 @@ public class KiteMovementOld : MonoBehaviour
     // KITE ALWAYS FACES THE PLAYER
 	public virtual void face_camera()
 	{
-		// 57.29578 converts radians to degrees; the sign of the angle picks the yaw direction
-		// toward the target's facing.
-		angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, transform.forward).y) * 57.29578f);
+		// The sign of the angle in degrees picks the yaw direction toward the target's facing.
+		angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, transform.forward).y) * Mathf.Rad2Deg);
 		if (angleY < 0)
 		{
 			transform.Rotate(Vector3.up * rotSpeed * Time.deltaTime, Space.World);
@@ -328,8 +327,8 @@ public class KiteMovementOld : MonoBehaviour
 	{
 		// Sine of the angle gives the roll direction; cosine shows when the kite is near upside
 		// down.
-		angleZ = (int)(Mathf.Asin(Vector3.Cross(transform.up, target1.up).z) * 57.29578f);
-		cosineAngleZ = (int)(Mathf.Acos(Vector3.Dot(transform.up, target1.up)) * 57.29578f);
+		angleZ = (int)(Mathf.Asin(Vector3.Cross(transform.up, target1.up).z) * Mathf.Rad2Deg);
+		cosineAngleZ = (int)(Mathf.Acos(Vector3.Dot(transform.up, target1.up)) * Mathf.Rad2Deg);
 		if (angleZ != 0)
 		{
 			if (angleZ > 0)

@@ -87,12 +87,12 @@ public class KiteMovementPerfect : MonoBehaviour
 		// Field of view spans the angle that a 100-unit half-width subtends at the current
 		// distance, in degrees; at dist 100 it is 90, and nearer targets widen it toward 180. Zero
 		// distance gives infinity inside Atan, which still yields 180.
-		Camera.main.fieldOfView = 2 * Mathf.Atan (100 / dist) * 57.29578f;
+		Camera.main.fieldOfView = 2 * Mathf.Atan (100 / dist) * Mathf.Rad2Deg;
 		
 		// The y of the cross product of the two forward vectors is the sine of the yaw difference,
 		// so the sign tells which way to turn; truncation to int leaves under one degree of dead
 		// zone.
-		angleY = (int)(Mathf.Asin (Vector3.Cross (target.forward, transform.forward).y) * 57.29578f);
+		angleY = (int)(Mathf.Asin (Vector3.Cross (target.forward, transform.forward).y) * Mathf.Rad2Deg);
 
 
 		if (angleY < 0) {

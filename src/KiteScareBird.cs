@@ -311,7 +311,7 @@ public class KiteScareBird : MonoBehaviour
 			}
 			// The sign of angleY shows which side of the target's facing the kite points. The kite
 			// yaws back at rotSpeed degrees per second until the sign is zero.
-			angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, this.transform.forward).y) * 57.29578f);
+			angleY = (int)(Mathf.Asin(Vector3.Cross(target.forward, this.transform.forward).y) * Mathf.Rad2Deg);
 			if (angleY < 0)
 			{
 				this.transform.Rotate(Vector3.up * rotSpeed * Time.deltaTime, Space.World);

@@ -16,9 +16,8 @@ public class planeLimMenu : MonoBehaviour
 		int leftlimit = (int)(Camera.main.transform.position.x - extent);
 			int rightlimit = (int)(Camera.main.transform.position.x + extent);
 			
-			// 0.0174532925 converts degrees to radians; with a 60 degree field of view this gives
-			// 20 * tan(30°), about 11.
-			ylimit = (int)(20 * Mathf.Tan(Camera.main.fieldOfView * 0.0174532925f * 0.5f));
+			// With a 60 degree field of view this gives 20 * tan(30°), about 11.
+			ylimit = (int)(20 * Mathf.Tan(Camera.main.fieldOfView * Mathf.Deg2Rad * 0.5f));
 			
 			selfheight = (int)(Camera.main.transform.position.y + ylimit);
 			selfdepth = (int)(Camera.main.transform.position.y - ylimit);
