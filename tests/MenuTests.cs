@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 15: the menus and screens, run through the host's levels as a user would.</summary>
+/// <summary>The menus and screens, run through the host's levels as a user would.</summary>
 public class MenuTests : GameTest
 {
 	static string After (params string[] commands) { Run (commands); return Level; }

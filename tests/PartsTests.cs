@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Parts that no level wires (jobs 25 to 32), set up in a new level with the host's editor commands.</summary>
+/// <summary>Parts that no level wires, set up in a new level with the host's editor commands.</summary>
 public class PartsTests : GameTest
 {
 	const string Cam = "\"Main Camera\"";

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Race selection, the kite race against the coin-finding enemy, betting and the bet race (jobs 21 to 24).</summary>
+/// <summary>Race selection, the kite race against the coin-finding enemy, betting and the bet race.</summary>
 public class RaceTests : GameTest
 {
 	/// <summary>Puts the level's coins onto the kites in turn, so that each kite picks up its share in the next frame.</summary>
